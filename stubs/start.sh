@@ -1,0 +1,40 @@
+#!/usr/bin/env bash
+# Starts a program of this repository with the stand-ins it needs (build first: see README).
+#   stubs/start.sh server           the stand-in server alone (in the background), then returns
+#   stubs/start.sh updater          the Updater, from its build folder
+#   stubs/start.sh calsarix         Xvfb when there is no display, Chromium with --remote-debugging-port=9222
+#                                   (it stands in for the user's Chrome), then CalsaRix under Mono
+# UPDATES=DIR gives the server the folder of update files to serve (default: stubs/Server/data/updates).
+set -euo pipefail
+root=$(cd "$(dirname "$0")/.." && pwd)
+state="$root/out/stubs"
+bash "$root/stubs/setup.sh"
+
+server=$root/stubs/Server/bin/Debug/net10.0/StubServer.dll
+if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
+  mkdir -p "${UPDATES:=$root/stubs/Server/data/updates}"
+  nohup dotnet "$server" --cert "$state/server.pfx" --updates "$UPDATES" > "$state/server.log" 2>&1 &
+  for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null && break; sleep 0.2; done
+fi
+
+case "${1:-}" in
+  server) ;;
+  updater)
+    cd "$root/002_Updater/bin/Debug/net10.0" && exec ./Updater ;;
+  calsarix)
+    app="$root/001_ElroRa/bin/Debug/net48"
+    if [ -z "${DISPLAY:-}" ]; then
+      export DISPLAY=:99
+      pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 & sleep 1; }
+    fi
+    if ! (exec 3<>/dev/tcp/127.0.0.1/9222) 2>/dev/null; then
+      chromium --remote-debugging-port=9222 --no-sandbox --disable-gpu --no-first-run --ignore-certificate-errors \
+        --disable-background-networking --disable-component-update --disable-sync --disable-quic \
+        --user-data-dir="$state/chrome-profile" about:blank >/dev/null 2>&1 &
+      for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/9222) 2>/dev/null && break; sleep 0.2; done
+    fi
+    ln -sf /usr/bin/chromedriver "$app/chromedriver.exe"
+    export SE_CHROMEDRIVER=/usr/bin/chromedriver MONO_IOMAP=all
+    cd "$app" && exec mono CalsaRix.exe ;;
+  *) echo "usage: $0 server|updater|calsarix" >&2; exit 2 ;;
+esac
