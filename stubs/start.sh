@@ -14,6 +14,7 @@ server=$root/stubs/Server/bin/Debug/net10.0/StubServer.dll
 if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
   mkdir -p "${UPDATES:=$root/stubs/Server/data/updates}"
   nohup dotnet "$server" --cert "$state/server.pfx" --updates "$UPDATES" > "$state/server.log" 2>&1 &
+  echo $! > "$state/server.pid"
   for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null && break; sleep 0.2; done
 fi
 
@@ -28,6 +29,11 @@ case "${1:-}" in
       pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 & sleep 1; }
     fi
     if ! (exec 3<>/dev/tcp/127.0.0.1/9222) 2>/dev/null; then
+      # Chromium saves downloads in the folder settings.txt's downloadPath names (relative: to the program folder).
+      downloads=$(sed -n 's/^downloadPath=//p' "$app/Dosyalar/settings.txt" | tr -d '\r')
+      case "$downloads" in /*) ;; *) downloads="$app/$downloads" ;; esac
+      mkdir -p "$state/chrome-profile/Default" "$downloads"
+      echo "{\"download\": {\"default_directory\": \"$downloads\", \"prompt_for_download\": false}}" > "$state/chrome-profile/Default/Preferences"
       chromium --remote-debugging-port=9222 --no-sandbox --disable-gpu --no-first-run --ignore-certificate-errors \
         --disable-background-networking --disable-component-update --disable-sync --disable-quic \
         --user-data-dir="$state/chrome-profile" about:blank >/dev/null 2>&1 &

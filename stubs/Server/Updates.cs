@@ -15,7 +15,7 @@ public static class Updates
 
     public static void Map(WebApplication app, string folder)
     {
-        app.MapGet("/update/filelist.json", () => Results.Json(List(folder), new JsonSerializerOptions())).RequireHost(Host);
+        app.MapGet("/update/filelist.json", () => Results.Json(List(folder))).RequireHost(Host);
         app.MapGet("/update/files/{*name}", (string name) =>
         {
             string path = Path.GetFullPath(Path.Combine(folder, name));

@@ -14,6 +14,55 @@ namespace ElroRa.Tests
             return path;
         }
 
+        /// <summary>Runs the program's own Main on a UI thread, as its users start it.</summary>
+        public static Thread StartProgram()
+        {
+            var main = typeof(FormMain).Assembly.EntryPoint;
+            var thread = new Thread(() =>
+            {
+                // Mono's WindowsFormsSynchronizationContext posts every await's continuation to one control made on
+                // the first UI thread; a later program's thread needs its own, or its awaits never resume.
+                var invokeControl = new Control();
+                invokeControl.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.SetValue(null, invokeControl);
+                main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { new string[0] });
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return thread;
+        }
+
+        public static T WaitForForm<T>(Func<T, bool> condition = null) where T : Form
+        {
+            T form = null;
+            // A form left open by an earlier program has no live UI thread: it never answers and is passed over.
+            bool Answers(T f)
+            {
+                try { return condition == null || OnUi(f, () => condition(f), 1000); }
+                catch (TimeoutException) { return false; }
+            }
+            WaitFor(() => (form = OnUiOpenForms().OfType<T>().FirstOrDefault(f => f.IsHandleCreated && !f.IsDisposed && Answers(f))) != null);
+            return form;
+        }
+
+        private static Form[] OnUiOpenForms()
+        {
+            lock (typeof(Application)) return Application.OpenForms.Cast<Form>().ToArray();
+        }
+
+        public static T OnUi<T>(Control control, Func<T> action, int milliseconds = 30000)
+        {
+            var call = control.BeginInvoke(action);
+            if (!call.AsyncWaitHandle.WaitOne(milliseconds)) throw new TimeoutException("the UI thread did not answer");
+            return (T)control.EndInvoke(call);
+        }
+
+        public static void OnUi(Control control, Action action) => OnUi(control, () => { action(); return true; });
+
+        public static IEnumerable<T> All<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(All<T>(c)));
+
         public static void WaitFor(Func<bool> condition, int milliseconds = 20000)
         {
             var until = DateTime.Now.AddMilliseconds(milliseconds);

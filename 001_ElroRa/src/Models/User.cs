@@ -30,7 +30,7 @@ namespace ElroRa.Models
 
         }
 
-        private static string GetCpuId()
+        public static string GetCpuId()
         {
             string cpuId = string.Empty;
             ManagementObjectSearcher mbs = new ManagementObjectSearcher("select ProcessorId from Win32_Processor");

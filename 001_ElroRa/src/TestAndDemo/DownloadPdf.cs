@@ -240,7 +240,7 @@ namespace ElroRa.TestAndDemo
                         // SelectByText with partial matching off needs the exact option text. A
                         // value typed into the combo box that the portal does not list throws and
                         // ends this form.
-                        dropdownMuayeneUzmani.SelectByText(cbExpert.Invoke(() => cbExpert.Text), false);
+                        dropdownMuayeneUzmani.SelectByText((string)cbExpert.Invoke(() => cbExpert.Text), false);
 
                         IWebElement dropdownFormElement = (IWebElement)((IJavaScriptExecutor)driver).ExecuteScript("return document.getElementById('filter_form');");
                         SelectElement dropdownForm = new SelectElement(dropdownFormElement);
@@ -249,16 +249,16 @@ namespace ElroRa.TestAndDemo
                         // portal form name in selectedForm2; e.g. "İç Tesisat" becomes "IC
                         // TESISAT". With no item selected, SelectedItem is null and this form is
                         // abandoned at the catch below.
-                        selectedForm = NormalizeFileName(cbKlasorAdi.Invoke(() => cbKlasorAdi.SelectedItem.ToString()));
+                        selectedForm = NormalizeFileName((string)cbKlasorAdi.Invoke(() => cbKlasorAdi.SelectedItem.ToString()));
 
 
                         IWebElement dropdownLocationElement = (IWebElement)((IJavaScriptExecutor)driver).ExecuteScript("return document.getElementById('filter_location');");
                         SelectElement dropdownLocation = new SelectElement(dropdownLocationElement);
-                        dropdownLocation.SelectByText(cbLocation.Invoke(() => cbLocation.Text), false);
+                        dropdownLocation.SelectByText((string)cbLocation.Invoke(() => cbLocation.Text), false);
 
                         IWebElement dropdownEkipmanAltElement = (IWebElement)((IJavaScriptExecutor)driver).ExecuteScript("return document.getElementById('filter_equipmentunit');");
                         SelectElement dropdownEkipmanAlt = new SelectElement(dropdownEkipmanAltElement);
-                        dropdownEkipmanAlt.SelectByText(cmbEkipmanAlt.Invoke(() => cmbEkipmanAlt.Text), false);
+                        dropdownEkipmanAlt.SelectByText((string)cmbEkipmanAlt.Invoke(() => cmbEkipmanAlt.Text), false);
 
                         // Fixed 4 s pause before filter_equipmentunititem is read. If the wanted
                         // option is not in that list by then, SelectByText throws
@@ -267,12 +267,12 @@ namespace ElroRa.TestAndDemo
 
                         IWebElement dropdownAltBirimElement = (IWebElement)((IJavaScriptExecutor)driver).ExecuteScript("return document.getElementById('filter_equipmentunititem');");
                         SelectElement dropdownAltBirim = new SelectElement(dropdownAltBirimElement);
-                        dropdownAltBirim.SelectByText(cmbAltBirim.Invoke(() => cmbAltBirim.Text), false);
+                        dropdownAltBirim.SelectByText((string)cmbAltBirim.Invoke(() => cmbAltBirim.Text), false);
 
 
                         IWebElement dropdownFormDurumuElement = (IWebElement)((IJavaScriptExecutor)driver).ExecuteScript("return document.getElementById('filter_formstatus');");
                         SelectElement dropdownFormDurumu = new SelectElement(dropdownFormDurumuElement);
-                        dropdownFormDurumu.SelectByText(cbFormStatus.Invoke(() => cbFormStatus.Text), false);
+                        dropdownFormDurumu.SelectByText((string)cbFormStatus.Invoke(() => cbFormStatus.Text), false);
 
 
                         IWebElement searchButton = (IWebElement)((IJavaScriptExecutor)driver).ExecuteScript("return document.getElementById('btnFillGrid');");
@@ -2477,6 +2477,7 @@ namespace ElroRa.TestAndDemo
             clbForm.Name = "clbForm";
             clbForm.Size = new Size(402, 223);
             clbForm.TabIndex = 82;
+            clbForm.ItemCheck += clbForm_ItemCheck;
             // 
             // lstLog
             // 

@@ -338,7 +338,7 @@ namespace ElroRa.TestAndDemo
                     return $"//input[@name='InA{index}']";
 
                 case "Açma Tipi (F)":
-                    return $"//select[@name='OpeningType{index}']";
+                    return $"//select[@name='OpenningType{index}']";
                 case "Koruma İletkeni Kesiti mm2 (C)":
                     return $"//select[@name='ProtectiveConductorSection{index}']";
                 case "Kaçak Akım Rölesi (D)":

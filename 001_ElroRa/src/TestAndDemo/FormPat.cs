@@ -716,7 +716,7 @@ namespace ElroRa.TestAndDemo
         {
             IWebElement dropdownElement = driver.FindElement(By.Id(elementId));
             SelectElement selectElement = new SelectElement(dropdownElement);
-            string comboBoxValue = comboBox.Invoke(() => comboBox.Text); // UI thread'den değeri al
+            string comboBoxValue = (string)comboBox.Invoke(() => comboBox.Text); // UI thread'den değeri al
             // SelectByText needs an option with exactly this text and throws otherwise. FillForm
             // then skips all later filter fields, but FillFormAndFilter still clicks Filter.
             selectElement.SelectByText(comboBoxValue);
@@ -726,7 +726,7 @@ namespace ElroRa.TestAndDemo
         private void FillDateFieldById(string elementId, RJDatePicker datePicker)
         {
             // UI-thread'e erişim için Invoke kullan
-            string dateValue = datePicker.Invoke(() => datePicker.Value.ToString("dd.MM.yyyy"));
+            string dateValue = (string)datePicker.Invoke(() => datePicker.Value.ToString("dd.MM.yyyy"));
 
             IWebElement field = driver.FindElement(By.Id(elementId));
             field.Clear();
@@ -784,7 +784,7 @@ namespace ElroRa.TestAndDemo
                 // EquipmentUnit ID'li inputu bul ve değiştir
                 IWebElement equipmentUnitInput = driver.FindElement(By.Id("EquipmentUnit"));
                 equipmentUnitInput.Clear();
-                equipmentUnitInput.SendKeys(cmbAltBirim.Invoke(() => cmbAltBirim.Text));
+                equipmentUnitInput.SendKeys((string)cmbAltBirim.Invoke(() => cmbAltBirim.Text));
 
                 // PurposeOfUsage ID'li inputu bul ve değiştir
                 IWebElement purposeOfUsageInput = driver.FindElement(By.Id("PurposeOfUsage"));
@@ -1177,7 +1177,7 @@ namespace ElroRa.TestAndDemo
                 string randomFilePath = allFiles[randomIndex];
 
                 // Dosya yolunu Selenium'a gönder
-                izolationResistanceFile.SendKeys(randomFilePath);
+                izolationResistanceFile.SendKeys(Path.GetFullPath(randomFilePath));
                 AddLog($"'{randomFilePath}' dosyası seçildi.");
 
                 // "Yükle" butonunu JavaScript ile tetikleme

@@ -164,7 +164,7 @@ namespace ElroRa.TestAndDemo
                         CloseAllInstances("WINWORD");
                         CloseAllInstances(exeAdi);
 
-                        IntPtr mainHwnd = WinApiHelper.FindWindow(String.Empty, "Şablon sayfa");
+                        IntPtr mainHwnd = WinApiHelper.FindWindow(null, "Şablon sayfa");
                         if (mainHwnd == IntPtr.Zero)
                         {
                             string exeFullPath = Path.Combine(exePath, exeAdi + ".exe");

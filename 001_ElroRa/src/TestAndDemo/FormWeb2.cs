@@ -402,7 +402,7 @@ namespace ElroRa.TestAndDemo
                                 // The written value is the lower-cased cell text with the match
                                 // replaced. So replacing "bara" with "Pano" in a cell "Bara-X"
                                 // gives "Pano-x".
-                                cell.Value = cellValue.Replace(currentText, newText, StringComparison.OrdinalIgnoreCase);
+                                cell.Value = cellValue.Replace(currentText, newText);
                             }
                         }
                     }
