@@ -1,10 +1,9 @@
 #!/usr/bin/env bash
 # Points the stand-in services' names at this machine and makes a test certificate for them, trusted by
 # the system store (.NET, curl) and by Mono. Shared by .ci/run, the tests and the start commands.
-# Writes its files to out/stubs in the repository (not tracked). Safe to run more than once.
+# The certificate is kept in ~/.calsarix-stubs, one for every checkout on the machine. Safe to run more than once.
 set -euo pipefail
-root=$(cd "$(dirname "$0")/.." && pwd)
-state="$root/out/stubs"
+state="$HOME/.calsarix-stubs"
 names="updates.example userportal.example app.inspection-portal.example app.inspection.example reports.example"
 mkdir -p "$state"
 

@@ -8,12 +8,13 @@
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 state="$root/out/stubs"
+mkdir -p "$state"
 bash "$root/stubs/setup.sh"
 
 server=$root/stubs/Server/bin/Debug/net10.0/StubServer.dll
 if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
   mkdir -p "${UPDATES:=$root/stubs/Server/data/updates}"
-  nohup dotnet "$server" --cert "$state/server.pfx" --updates "$UPDATES" > "$state/server.log" 2>&1 &
+  nohup dotnet "$server" --cert "$HOME/.calsarix-stubs/server.pfx" --updates "$UPDATES" > "$state/server.log" 2>&1 &
   echo $! > "$state/server.pid"
   for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null && break; sleep 0.2; done
 fi

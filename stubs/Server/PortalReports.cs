@@ -13,7 +13,7 @@ namespace Stubs;
 public static class PortalReports
 {
     /// <summary>Debian's fonts-dejavu-core; a TrueType font keeps the Turkish letters.</summary>
-    public const string FontFile = "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
+    private const string FontFile = "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf";
 
     /// <summary>Report lines in print order: a heading (no field) or a label and the record field.</summary>
     private static readonly (string Label, string Field)[] Lines =
@@ -21,7 +21,7 @@ public static class PortalReports
         ("EKİPMAN BİLGİLERİ", null),
         ("Firma", "Company"), ("Bina", "Building"), ("Kat", "Floor"), ("Ekipman", "Equipment"),
         ("Ekipman Alt Grubu", "EquipmentUnit"), ("Ekipman Alt Birim", "EquipmentUnitItem"),
-        ("Ekipmanın Bölümü", "EkipmanBolumu"), ("KONTEYNER DURUMU", "KonteynerDurumu"), ("Pano Adı", "PanoAdi"),
+        ("Ekipmanın Bölümü", "EkipmanBolumu"), ("Pano Adı", "PanoAdi"),
         ("RAPOR BİLGİLERİ", null),
         ("Kontrol Id / Seri No", "SerialNo"), ("QR Kod", "QrCode"), ("Tarih", "Date"), ("Lokasyon", "Location"),
         ("Muayene Uzmanı", "Expert"), ("Form Durumu", "FormStatus"),
@@ -36,7 +36,7 @@ public static class PortalReports
         }).RequireHost(Portal.Host);
     }
 
-    public static byte[] Pdf(JsonNode control)
+    private static byte[] Pdf(JsonNode control)
     {
         var builder = new PdfDocumentBuilder();
         var font = builder.AddTrueTypeFont(File.ReadAllBytes(FontFile));
