@@ -17,7 +17,7 @@ namespace ElroRa.Tests
             SignIn(login, "admin", "wrong");
             var message = TestEnv.WaitForForm<Form>(f => f.Text == "Giriş Başarısız");
             TestEnv.OnUi(message, message.Close);
-            Assert.True(TestEnv.OnUi(login, () => login.Visible && login.LoggedInUser == null));
+            TestEnv.WaitForForm<FormLogin>(f => f.Visible && f.LoggedInUser == null && TestEnv.All<RJButton>(f).Single().Enabled);
 
             SignIn(login, "uzman", "uzman123");
             var main = TestEnv.WaitForForm<FormMain>(f => TestEnv.All<RJButton>(f).Any(b => b.Visible));

@@ -17,6 +17,12 @@ namespace ElroRa.Tests
         /// <summary>Runs the program's own Main on a UI thread, as its users start it.</summary>
         public static Thread StartProgram()
         {
+            // Forms that an earlier, failed test left open would be taken for this program's.
+            foreach (var form in OnUiOpenForms())
+            {
+                try { OnUi(form, () => { form.Close(); return true; }, 1000); }
+                catch (TimeoutException) { }
+            }
             var main = typeof(FormMain).Assembly.EntryPoint;
             var thread = new Thread(() =>
             {
