@@ -167,16 +167,7 @@ namespace ElroRa.Tests
 
         private DownloadPdf Open()
         {
-            program = TestEnv.StartProgram();
-            var login = TestEnv.WaitForForm<FormLogin>();
-            TestEnv.OnUi(login, () =>
-            {
-                var boxes = TestEnv.All<RJTextBox>(login).ToArray();
-                boxes[0].Text = "admin";
-                boxes[1].Text = "admin123";
-                TestEnv.All<RJButton>(login).Single().PerformClick();
-            });
-            main = TestEnv.WaitForForm<FormMain>(f => TestEnv.All<RJButton>(f).Any(b => b.Visible));
+            main = TestEnv.StartAsAdmin(out program);
             TestEnv.OnUi(main, () => Find<RJButton>(main, "btnDownloadPdf").PerformClick());
             return TestEnv.WaitForForm<DownloadPdf>(f => f.Visible);
         }

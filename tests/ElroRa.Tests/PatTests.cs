@@ -197,13 +197,7 @@ namespace ElroRa.Tests
             var login = TestEnv.WaitForForm<FormLogin>();
             try
             {
-                TestEnv.OnUi(login, () =>
-                {
-                    var boxes = TestEnv.All<RJTextBox>(login).ToArray();
-                    boxes[0].Text = "admin";
-                    boxes[1].Text = "admin123";
-                    TestEnv.All<RJButton>(login).Single().PerformClick();
-                });
+                TestEnv.SignIn(login, "admin", "admin123");
                 var main = TestEnv.WaitForForm<FormMain>(f => TestEnv.All<RJButton>(f).Any(b => b.Name == "btnFormPat" && b.Visible));
                 TestEnv.OnUi(main, () => TestEnv.All<RJButton>(main).Single(b => b.Name == "btnFormPat").PerformClick());
                 // Loaded once the "ekipman alt" choice of FormPat_Load has reloaded the units.

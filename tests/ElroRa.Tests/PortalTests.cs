@@ -310,16 +310,7 @@ namespace ElroRa.Tests
 
         private T Open<T>() where T : Form
         {
-            program = TestEnv.StartProgram();
-            var login = TestEnv.WaitForForm<FormLogin>();
-            TestEnv.OnUi(login, () =>
-            {
-                var boxes = TestEnv.All<RJTextBox>(login).ToArray();
-                boxes[0].Text = "admin";
-                boxes[1].Text = "admin123";
-                TestEnv.All<RJButton>(login).Single().PerformClick();
-            });
-            main = TestEnv.WaitForForm<FormMain>(f => TestEnv.All<RJButton>(f).Any(b => b.Visible));
+            main = TestEnv.StartAsAdmin(out program);
             TestEnv.OnUi(main, () => TestEnv.All<RJButton>(main).Single(b => b.Name == "btn" + typeof(T).Name).PerformClick());
             return TestEnv.WaitForForm<T>(f => f.Visible);
         }

@@ -14,12 +14,12 @@ namespace ElroRa.Tests
             var program = TestEnv.StartProgram();
             var login = TestEnv.WaitForForm<FormLogin>();
 
-            SignIn(login, "admin", "wrong");
+            TestEnv.SignIn(login, "admin", "wrong");
             var message = TestEnv.WaitForForm<Form>(f => f.Text == "Giriş Başarısız");
             TestEnv.OnUi(message, message.Close);
             TestEnv.WaitForForm<FormLogin>(f => f.Visible && f.LoggedInUser == null && TestEnv.All<RJButton>(f).Single().Enabled);
 
-            SignIn(login, "uzman", "uzman123");
+            TestEnv.SignIn(login, "uzman", "uzman123");
             var main = TestEnv.WaitForForm<FormMain>(f => TestEnv.All<RJButton>(f).Any(b => b.Visible));
             var visible = TestEnv.OnUi(main, () => TestEnv.All<RJButton>(main).Where(b => b.Visible).Select(b => b.Name).ToArray());
             Assert.Equal(new[] { "btnFormPat", "btnDownloadPdf", "btnUpdateInfo" }, visible);
@@ -38,7 +38,7 @@ namespace ElroRa.Tests
         public void AdminOpensEveryChildForm()
         {
             var program = TestEnv.StartProgram();
-            SignIn(TestEnv.WaitForForm<FormLogin>(), "admin", "admin123");
+            TestEnv.SignIn(TestEnv.WaitForForm<FormLogin>(), "admin", "admin123");
             var main = TestEnv.WaitForForm<FormMain>(f => TestEnv.All<RJButton>(f).Count(b => b.Visible) == 7);
             foreach (var type in new[] { typeof(FormChrome), typeof(FormWeb2), typeof(FormPat), typeof(FormTermalKamera), typeof(DownloadPdf), typeof(FormUserControls) })
             {
@@ -62,17 +62,6 @@ namespace ElroRa.Tests
             Assert.True(await User.UpdateUserAsync(new User { Username = "uzman", Email = "yeni@example.com", Password = "yeni123" }));
             Assert.NotNull(await User.LoginAsync("uzman", "yeni123", ""));
             Assert.True(await User.UpdateUserAsync(new User { Username = "uzman", Password = "uzman123" }));
-        }
-
-        private static void SignIn(FormLogin login, string username, string password)
-        {
-            TestEnv.OnUi(login, () =>
-            {
-                var boxes = TestEnv.All<RJTextBox>(login).ToArray();
-                boxes[0].Text = username;
-                boxes[1].Text = password;
-                TestEnv.All<RJButton>(login).Single().PerformClick();
-            });
         }
     }
 }

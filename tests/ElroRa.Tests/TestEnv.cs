@@ -1,3 +1,5 @@
+using ElroRa.RJControls;
+
 namespace ElroRa.Tests
 {
     /// <summary>Folders of the test run; tests/run sets them and starts the stand-in server.</summary>
@@ -37,6 +39,25 @@ namespace ElroRa.Tests
             thread.IsBackground = true;
             thread.Start();
             return thread;
+        }
+
+        public static void SignIn(FormLogin login, string username, string password)
+        {
+            OnUi(login, () =>
+            {
+                var boxes = All<RJTextBox>(login).ToArray();
+                boxes[0].Text = username;
+                boxes[1].Text = password;
+                All<RJButton>(login).Single().PerformClick();
+            });
+        }
+
+        /// <summary>Starts the program and signs in as admin: the main window, once it shows the role's buttons.</summary>
+        public static FormMain StartAsAdmin(out Thread program)
+        {
+            program = StartProgram();
+            SignIn(WaitForForm<FormLogin>(), "admin", "admin123");
+            return WaitForForm<FormMain>(f => All<RJButton>(f).Any(b => b.Visible));
         }
 
         public static T WaitForForm<T>(Func<T, bool> condition = null) where T : Form

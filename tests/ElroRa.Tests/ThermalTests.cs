@@ -136,16 +136,7 @@ namespace ElroRa.Tests
         /// <summary>Signs in as admin and opens the form from the main window; waits for the list on open.</summary>
         private FormTermalKamera Open()
         {
-            program = TestEnv.StartProgram();
-            var login = TestEnv.WaitForForm<FormLogin>();
-            TestEnv.OnUi(login, () =>
-            {
-                var boxes = TestEnv.All<RJTextBox>(login).ToArray();
-                boxes[0].Text = "admin";
-                boxes[1].Text = "admin123";
-                TestEnv.All<RJButton>(login).Single().PerformClick();
-            });
-            main = TestEnv.WaitForForm<FormMain>(f => Find<RJButton>(f, "btnFormTermalKamera").Visible);
+            main = TestEnv.StartAsAdmin(out program);
             Click(main, "btnFormTermalKamera");
             var form = TestEnv.WaitForForm<FormTermalKamera>(f => f.Visible);
             TestEnv.WaitFor(() => Items(form, "lstboxKntrlID").Length == Waiting.Length);
