@@ -28,6 +28,27 @@ namespace ElroRa.Tests
         }
 
         [Fact]
+        public void CheckedListShowsItsItemsInsideItsBorder()
+        {
+            using (var form = new Form { ClientSize = new Size(200, 100) })
+            {
+                var list = new RJCheckedListBox { Bounds = new Rectangle(0, 0, 200, 100), BorderColor = Color.Red, _Customizable = true };
+                list.Items.Add("Form A", true);
+                form.Controls.Add(list);
+                form.Show();
+                Application.DoEvents();
+                using (var bitmap = new Bitmap(200, 100))
+                {
+                    list.DrawToBitmap(bitmap, new Rectangle(0, 0, 200, 100));
+                    Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(0, 50).ToArgb());
+                    // The first row's check box and text stand on the background.
+                    var background = list.BackColor.ToArgb();
+                    Assert.Contains(Enumerable.Range(2, 100).SelectMany(x => Enumerable.Range(2, 14).Select(y => bitmap.GetPixel(x, y).ToArgb())), p => p != background);
+                }
+            }
+        }
+
+        [Fact]
         public void ControlsTakeTheThemeColoursWhenCreated()
         {
             UIAppearance.Theme = UITheme.Dark;

@@ -120,14 +120,6 @@ namespace ElroRa.RJControls
             base.OnPaint(e);
             Graphics graph = e.Graphics;
 
-            // Fill entire control background first
-            using (SolidBrush backgroundBrush = new SolidBrush(BackColor))
-            {
-                // This fill covers whatever the base painted, so the border below is drawn on top
-                // of it.
-                graph.FillRectangle(backgroundBrush, ClientRectangle);
-            }
-
             System.Drawing.Color borderLineColor = Focused ? BorderFocusColor : BorderColor;
 
             using (Pen border = new Pen(borderLineColor, borderSize))
