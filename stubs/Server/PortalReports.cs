@@ -21,7 +21,7 @@ public static class PortalReports
         ("EKİPMAN BİLGİLERİ", null),
         ("Firma", "Company"), ("Bina", "Building"), ("Kat", "Floor"), ("Ekipman", "Equipment"),
         ("Ekipman Alt Grubu", "EquipmentUnit"), ("Ekipman Alt Birim", "EquipmentUnitItem"),
-        ("Ekipmanın Bölümü", "EkipmanBolumu"), ("Pano Adı", "PanoAdi"),
+        ("Ekipmanın Bölümü", "EkipmanBolumu"), ("KONTEYNER DURUMU", "KonteynerDurumu"), ("Pano Adı", "PanoAdi"),
         ("RAPOR BİLGİLERİ", null),
         ("Kontrol Id / Seri No", "SerialNo"), ("QR Kod", "QrCode"), ("Tarih", "Date"), ("Lokasyon", "Location"),
         ("Muayene Uzmanı", "Expert"), ("Form Durumu", "FormStatus"),

@@ -8,7 +8,7 @@ namespace ElroRa.Tests
 {
     /// <summary>
     /// DownloadPdf ("PDF Düzenleme") against the headless Chromium on port 9222 and the portal's control list and
-    /// reports (stubs/Server/Portal.cs, PortalReports.cs; the "Şube" records 2001-2012 of data/portal/controls.json).
+    /// reports (stubs/Server/Portal.cs, PortalReports.cs; the "Şube" records 2001-2021 of data/portal/controls.json).
     /// The form works in the current folder, here the program folder, whose downloadPath tests/run gives Chromium
     /// as its download folder.
     /// </summary>
@@ -89,31 +89,41 @@ namespace ElroRa.Tests
         }
 
         [Fact]
-        public void BaslatFilesEveryReportOfTheCheckedFormsUnderTargetPath()
+        public void BaslatFilesTheReportsOfEachCheckedFormByItsOwnRule()
         {
             var form = Open();
-            Prepare(form, "İç Tesisat Formu");
+            string[] forms = { "Elektrik Tesisat Genel Kontrolü", "Topraklama Tesisatı", "Yıldırımdan Korunma Tesisatı", "Pat Formu", "Konteyner Elektrik Kontrol Formu" };
+            Prepare(form, forms);
             Click(form, "btnSearch");
-            TestEnv.WaitFor(() => Log(form).Count(l => l.EndsWith(": Tüm işlemler tamamlandı.")) == 2, 120000);
+            TestEnv.WaitFor(() => Log(form).Count(l => l.EndsWith(": Tüm işlemler tamamlandı.")) == forms.Length + 1, 240000);
 
-            // Folders: targetPath, the folder name chosen, the row's sub-unit, the PDF's "Ekipmanın Bölümü".
-            // Names: Pano Adı, form, QR code, sub-unit, control id. 2010 repeats 2009's id, so the row of 2009
-            // is taken twice. 2011 has no QR code and stays in downloadPath until the next row files it under
-            // that row's id; 2012's report has no "Pano Adı".
-            string Report(int n, string name) => $"IC TESISAT/GENEL BIRIM/{(n % 2 == 1 ? "ATOLYE" : "DEPO")}/{name}.pdf";
-            var expected = Enumerable.Range(1, 9).Select(n => Report(n, $"SUBE PANOSU {n}-IC TESISAT FORMU-QR200{n}-GENEL BIRIM-K-200{n}"))
+            // Folders: targetPath, the folder name chosen, the row's sub-unit, the PDF's "Ekipmanın Bölümü"; containers
+            // go under "Konteyner Raporlari" by their "KONTEYNER DURUMU". The three installation forms are named by form,
+            // section, QR code and control id; other forms by Pano Adı, form, QR code, sub-unit and control id.
+            // 2010 repeats 2009's id, so the row of 2009 is taken twice. 2011 has no QR code and stays in downloadPath
+            // until the next row of another form files it under that row's id; 2021's report has no "Pano Adı".
+            string Section(int n) => n % 2 == 1 ? "ATOLYE" : "DEPO";
+            string Installation(string name, int n, string section, string suffix = "") =>
+                $"IC TESISAT/GENEL BIRIM/{section}/( {name} )-{section}-QR{2000 + n}-K-{2000 + n}{suffix}.pdf";
+            string Container(int n, string section, string status) =>
+                $"IC TESISAT/Konteyner Raporlari/GENEL BIRIM/{section}/{status}/KONTEYNER ELEKTRIK KONTROL FORMU-{section}-QR{2000 + n}-K-{2000 + n}.pdf";
+            var expected = Enumerable.Range(1, 9).Concat(new[] { 12 }).Select(n => Installation("ELEKTRIK TESISAT GENEL KONTROLU", n, Section(n)))
                 .Concat(new[]
                 {
-                    Report(9, "SUBE PANOSU 9-IC TESISAT FORMU-QR2009-GENEL BIRIM-K-2009 (1)"),
-                    Report(11, "SUBE PANOSU 11-Rapor-2011-K-2012"),
-                    Report(12, "-IC TESISAT FORMU-QR2012-GENEL BIRIM-K-2012"),
+                    Installation("ELEKTRIK TESISAT GENEL KONTROLU", 9, "ATOLYE", " (1)"),
+                    Installation("TOPRAKLAMA TESISATI", 13, "ATOLYE"), Installation("TOPRAKLAMA TESISATI", 14, "DEPO"),
+                    Installation("YILDIRIMDAN KORUNMA TESISATI", 15, "CATI"), Installation("YILDIRIMDAN KORUNMA TESISATI", 16, "DEPO"),
+                    "IC TESISAT/GENEL BIRIM/ATOLYE/SUBE PANOSU 20-PAT FORMU-QR2020-GENEL BIRIM-K-2020.pdf",
+                    "IC TESISAT/GENEL BIRIM/ATOLYE/SUBE PANOSU 11-Rapor-2011-K-2020.pdf",
+                    "IC TESISAT/GENEL BIRIM/DEPO/-PAT FORMU-QR2021-GENEL BIRIM-K-2021.pdf",
+                    Container(17, "SAHA 1", "UYGUN"), Container(18, "SAHA 1", "UYGUN DEGIL"), Container(19, "SAHA 2", "UYGUN"),
                 }).OrderBy(f => f, StringComparer.Ordinal);
             var filed = Directory.GetFiles(reports, "*", SearchOption.AllDirectories)
                 .Select(f => f.Substring(reports.Length + 1)).OrderBy(f => f, StringComparer.Ordinal);
             Assert.Equal(expected, filed);
             Assert.Empty(Directory.GetFiles(downloads));
             var log = Log(form);
-            Assert.Contains(log, l => l.Contains("Dosya adında eksik bilgi var: form='IC TESISAT FORMU', qrCode=''"));
+            Assert.Contains(log, l => l.Contains("Dosya adında eksik bilgi var: form='ELEKTRIK TESISAT GENEL KONTROLU', qrCode=''"));
             Assert.Empty(log.Except(File.ReadAllLines("log.txt")));
         }
 
@@ -121,7 +131,7 @@ namespace ElroRa.Tests
         public void DurdurCancelsTheRun()
         {
             var form = Open();
-            Prepare(form, "İç Tesisat Formu", "Topraklama Formu");
+            Prepare(form, "Elektrik Tesisat Genel Kontrolü", "Topraklama Tesisatı");
             Click(form, "btnSearch");
             TestEnv.WaitFor(() => Directory.Exists(reports) && Directory.GetFiles(reports, "*", SearchOption.AllDirectories).Length > 0, 60000);
             Click(form, "btnDurdur");
@@ -154,9 +164,9 @@ namespace ElroRa.Tests
             var form = Bare();
             string folder = TestEnv.NewFolder("pdf");
             // "Rapor Bilgileri" escapes the first cut (its "i" is not "İ") and is dropped after folding.
-            string report = TestPdf.Write(Path.Combine(folder, "rapor.pdf"), "İÇ TESİSAT FORMU", "Ekipmanın Bölümü Şalt  Odası",
+            string report = TestPdf.Write(Path.Combine(folder, "rapor.pdf"), "ELEKTRİK TESİSAT GENEL KONTROLÜ", "Ekipmanın Bölümü Şalt  Odası",
                 "Pano Adı Ana Pano", "Rapor Bilgileri", "Hava Durumu Kuru");
-            string bare = TestPdf.Write(Path.Combine(folder, "bos.pdf"), "İÇ TESİSAT FORMU", "Ekipman Pano 1");
+            string bare = TestPdf.Write(Path.Combine(folder, "bos.pdf"), "ELEKTRİK TESİSAT GENEL KONTROLÜ", "Ekipman Pano 1");
 
             Assert.Equal("ANA PANO", Call(form, "ExtractPanoAdiFromPdf", report));
             Assert.Equal("SALT ODASI", Call(form, "ExtractEkipmanBolumuFromPdf", report));

@@ -283,12 +283,12 @@ namespace ElroRa.Tests
             manager.WaitForElementToBeVisibleById("btnFillGrid");
             TestEnv.WaitFor(() => Browser.FindElements(By.CssSelector("#filter_form option")).Count > 1);
             manager.SetDateFilter(new DateTime(2026, 12, 1), new DateTime(2026, 12, 6));
-            manager.SelectDropdownOptionById("filter_form", "Topraklama Formu");
+            manager.SelectDropdownOptionById("filter_form", "Topraklama Tesisatı");
             manager.ClickElementById("btnFillGrid");
             TestEnv.WaitFor(() => Browser.FindElements(By.CssSelector("#listGrid tbody tr")).Count > 0);
 
             var rows = Browser.FindElements(By.CssSelector("#listGrid tbody tr")).Select(r => r.FindElements(By.TagName("td")).Select(c => c.Text).ToArray()).ToArray();
-            Assert.All(rows, r => Assert.Equal("Topraklama Formu", r[4]));
+            Assert.All(rows, r => Assert.Equal("Topraklama Tesisatı", r[4]));
             Assert.All(rows, r => Assert.InRange(DateTime.ParseExact(r[2], "dd.MM.yyyy", null), new DateTime(2026, 12, 1), new DateTime(2026, 12, 6)));
         }
 
