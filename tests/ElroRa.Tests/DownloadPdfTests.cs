@@ -175,6 +175,45 @@ namespace ElroRa.Tests
             Assert.Contains(Log(form), l => l.EndsWith(": Pano Adı bulunamadı: " + bare));
         }
 
+        [Fact]
+        public void LogLinesArriveBeforeTheWindowExistsAndFromAWorkerWhileTheUiThreadLogs()
+        {
+            string file = Path.Combine(AppFolder, "Dosyalar", "settings.txt");
+            string original = File.ReadAllText(file);
+            File.WriteAllText(file, "# ayar yok" + Environment.NewLine);
+            DownloadPdf form;
+            try
+            {
+                main = TestEnv.StartAsAdmin(out program);
+                main.BeginInvoke((Action)(() => Find<RJButton>(main, "btnDownloadPdf").PerformClick()));
+                // One message from the constructor, one from Load for the missing "formlar".
+                var closed = new List<Form>();
+                for (int i = 0; i < 2; i++)
+                {
+                    var box = TestEnv.WaitForForm<Form>(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !closed.Contains(f));
+                    TestEnv.OnUi(box, box.Close);
+                    closed.Add(box);
+                }
+                form = TestEnv.WaitForForm<DownloadPdf>(f => f.Visible);
+            }
+            finally
+            {
+                File.WriteAllText(file, original);
+            }
+            Assert.Contains(Log(form), l => l.EndsWith(": Settings dosyası okunamadı veya boş."));
+
+            // A worker logs while the UI thread logs too.
+            var log = typeof(DownloadPdf).GetMethod("LogMessage", BindingFlags.NonPublic | BindingFlags.Instance);
+            TestEnv.OnUi(form, () =>
+            {
+                new Thread(() => log.Invoke(form, new object[] { "işçi" })).Start();
+                Thread.Sleep(1000);
+                log.Invoke(form, new object[] { "arayüz" });
+            });
+            TestEnv.WaitFor(() => Log(form).Any(l => l.EndsWith(": işçi")));
+            Assert.Contains(Log(form), l => l.EndsWith(": arayüz"));
+        }
+
         private DownloadPdf Open()
         {
             main = TestEnv.StartAsAdmin(out program);

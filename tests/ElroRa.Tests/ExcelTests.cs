@@ -80,16 +80,19 @@ namespace ElroRa.Tests
             row[0] = "P1"; row[26] = "AA1"; row[9] = "başlık";
             var second = new object[27];
             second[0] = "P2"; second[26] = "AA2"; second[9] = "0,41";
-            string path = Sheet(row, second);
+            var third = new object[27];
+            third[0] = "P3"; third[26] = "AA3";
+            string path = Sheet(row, second, third);
 
             var data = await new ExcelService().ReadDataFromExcelAsync(path, new Dictionary<string, string>
             {
                 ["Etiket Adı (A)"] = "a", ["Son"] = "AA", ["Ölçüm Değeri (H)"] = "H",
             });
 
-            Assert.Equal(new[] { "P1", "P2" }, data["Etiket Adı (A)"]);
-            Assert.Equal(new[] { "AA1", "AA2" }, data["Son"]);
-            Assert.Equal(new[] { "0,41" }, data["Ölçüm Değeri (H)"]);
+            // One value per used row in each list, J's header and blank cell included, so they pair by index.
+            Assert.Equal(new[] { "P1", "P2", "P3" }, data["Etiket Adı (A)"]);
+            Assert.Equal(new[] { "AA1", "AA2", "AA3" }, data["Son"]);
+            Assert.Equal(new[] { "başlık", "0,41", "" }, data["Ölçüm Değeri (H)"]);
         }
     }
 }

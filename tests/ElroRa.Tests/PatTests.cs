@@ -115,6 +115,30 @@ namespace ElroRa.Tests
         }
 
         [Fact]
+        public void AFilterThePageDoesNotListEndsTheRunBeforeAnyReportAndASecondStartWaitsForTheFirst()
+        {
+            WithPat((pat, user) =>
+            {
+                Browse(user.PreferredLink, null);
+                Click(pat, "btnAutoSelect");
+                TestEnv.OnUi(pat, () =>
+                {
+                    Field<RJComboBox>(pat, "comboBoxLokasyon").Text = "Olmayan Lokasyon";
+                    Field<RJButton>(pat, "btnStart").PerformClick();
+                    Field<RJButton>(pat, "btnStart").PerformClick();
+                });
+                TestEnv.WaitFor(() => Log(pat).Any(l => l.StartsWith("Genel hata")), 60000);
+
+                var log = Log(pat);
+                Assert.Contains("Çalışan bir işlem var, yeni işlem başlatılmadı.", log);
+                // The one run ends at the location the page does not list, before it reads the list.
+                Assert.Single(log, l => l.StartsWith("Genel hata"));
+                Assert.Contains("Olmayan Lokasyon", log.Last());
+                Assert.DoesNotContain(log, l => l.StartsWith("Alt Birim bulundu"));
+            });
+        }
+
+        [Fact]
         public void LoadFillsDatesAndListsBilgileriGetirPicksTheSettingsIndexesAndEkipmanAltLoadsItsUnits()
         {
             WithPat((pat, user) =>

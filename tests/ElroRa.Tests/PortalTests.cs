@@ -104,6 +104,25 @@ namespace ElroRa.Tests
         }
 
         [Fact]
+        public void ChromeSameLnAAddsRowOneBesideAListedRowTwelve()
+        {
+            Sheet(Enumerable.Range(1, 12).Select(r => new object[] { "P" + r, null, null, null, r == 1 || r == 12 ? 16 : 25 }).ToArray());
+            var form = Open<FormChrome>();
+            AddMultiplier(form, "rbtnSatirAraligi", "16", "7", "12-12");
+            AddMultiplier(form, "rbtnBelirliLnA", "16", "5");
+            Assert.Equal(new[] { "satir no=12, ln(A)=16, Çarpan Değeri=7", "satir no=1, ln(A)=16, Çarpan Değeri=5" }, Fields(form));
+        }
+
+        [Fact]
+        public void Web2WithoutMetinXlsxShowsTheMissingFileAndGoesOn()
+        {
+            var form = Open<FormWeb2>();
+            Click(form, "btnStartChrome");
+            CloseMessage("");
+            Assert.Empty(Log(form));
+        }
+
+        [Fact]
         public void Web2TopraklamaFillsTheGroundingPageFromTheCheckedSheetColumns()
         {
             Sheet(new object[] { "T1", "Salon", 16, "30 mA", 16, "TMŞ", 5, 0.456 },
@@ -197,7 +216,7 @@ namespace ElroRa.Tests
 
             Edit(form, "btnReplaceText", ("txtColumnLetter", "a"), ("txtCurrentText", "PANO"), ("txtNewText", "Kutu"));
             Edit(form, "btnReplaceText", ("txtColumnLetter", "B"), ("txtCurrentText", ""), ("txtNewText", "Yok"));
-            Assert.Equal(new[] { "Kutu-bara-1", "Kutu-2", "Kutu-3" }, Column("A", 3));
+            Assert.Equal(new[] { "Kutu-BARA-1", "Kutu-2", "Kutu-3" }, Column("A", 3));
             Assert.Equal(new[] { "Salon", "Yok", "Depo" }, Column("B", 3));
 
             Edit(form, "button4", ("txtColumnA", "a"), ("txtColumnC", "c"));
@@ -253,9 +272,11 @@ namespace ElroRa.Tests
             service.SetDropdownValue("//select[@name='OpenningType1']", "D");
             service.SetKaçakAkımRölesi(0, "300 mA Toroidal");
             service.CarpanDeger(0, "5");
+            // A field that does not show is reported for its row, and the check goes on.
+            ((IJavaScriptExecutor)Browser).ExecuteScript("document.getElementsByName('IaA1')[0].style.display = 'none';");
             var log = new ListBox();
             service.CheckLnAValues(log);
-            Assert.Equal(new[] { "Satır 2: ln(A) değeri boş.", "Satır 2: IaA değeri boş.", "Satır 3: IaA değeri boş." }, log.Items.Cast<string>());
+            Assert.Equal(new[] { "Satır 2: ln(A) değeri boş.", "Satır 2: IaA öğesi bulunamadı.", "Satır 3: IaA değeri boş." }, log.Items.Cast<string>());
 
             await service.InitializeDriverAsync(File.ReadAllText("adresyolu.txt"));
             service.UpdateLimitValues("2", "10", log);

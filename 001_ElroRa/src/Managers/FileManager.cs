@@ -124,7 +124,8 @@ namespace ElroRa.Managers
                 throw new ArgumentException("Invalid file path", nameof(filePath));
             }
 
-            if (!Directory.Exists(directory))
+            // A bare file name gives "": the file goes to the current folder, which exists.
+            if (directory != "" && !Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);
                 LogMessage($"Dizin oluşturuldu: {directory}");

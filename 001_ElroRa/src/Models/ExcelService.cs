@@ -127,11 +127,12 @@ namespace ElroRa.Models
                         }
                         operationData[operation] = columnData; // Veriyi sözlükte sakla
                     }
-                    // Ölçüm Değeri için J sütunundaki tüm değerleri oku
+                    // Ölçüm Değeri için J sütunundaki tüm değerleri oku; like the columns above, one
+                    // value per used row, blanks included, so the lists line up by index.
                     if (selectedOperations.ContainsKey("Ölçüm Değeri (H)"))
                     {
-                        var odValues = worksheet.Column(10).CellsUsed().Skip(1)
-                                               .Select(c => c.GetValue<string>()).ToList();
+                        var odValues = worksheet.RowsUsed()
+                                               .Select(r => r.Cell(10).GetValue<string>()).ToList();
 
                         // Ölçüm Değeri için okunan değerleri saklıyoruz
                         operationData["Ölçüm Değeri (H)"] = odValues;

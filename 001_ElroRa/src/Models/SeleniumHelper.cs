@@ -7,6 +7,21 @@ namespace ElroRa.Models
 {
     public static class SeleniumHelper
     {
+        /// <summary>
+        /// The element at xpath once it is visible, or null when it does not show within the wait.
+        /// </summary>
+        public static IWebElement FindVisibleOrNull(WebDriverWait wait, string xpath)
+        {
+            try
+            {
+                return wait.Until(ExpectedConditions.ElementIsVisible(By.XPath(xpath)));
+            }
+            catch (WebDriverTimeoutException)
+            {
+                return null;
+            }
+        }
+
         public static void EqualizeRowCountInChrome(IWebDriver driver, WebDriverWait wait, int targetRowCount, int currentRowCount)
         {
             try

@@ -44,7 +44,7 @@ namespace ElroRa.Models
                 {
                     // Açma Tipi'ni (OpenningType) al
                     string typeXPath = $"//select[@name='OpenningType{index}']";
-                    IWebElement typeDropdown = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath(typeXPath)));
+                    IWebElement typeDropdown = SeleniumHelper.FindVisibleOrNull(wait, typeXPath);
 
                     if (typeDropdown == null)
                     {
@@ -59,7 +59,7 @@ namespace ElroRa.Models
                     if (selectedType == "TMŞ" || selectedType == "B" || selectedType == "C" || selectedType == "D")
                     {
                         string lnXPath = $"//input[@name='InA{index}']";
-                        IWebElement lnInput = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath(lnXPath)));
+                        IWebElement lnInput = SeleniumHelper.FindVisibleOrNull(wait, lnXPath);
 
                         if (lnInput == null)
                         {
@@ -83,7 +83,7 @@ namespace ElroRa.Models
 
                     // IaA kontrolü (bu her zaman kontrol edilecek)
                     string iaaXPath = $"//input[@name='IaA{index}']";
-                    IWebElement iaaInput = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath(iaaXPath)));
+                    IWebElement iaaInput = SeleniumHelper.FindVisibleOrNull(wait, iaaXPath);
 
                     if (iaaInput == null)
                     {

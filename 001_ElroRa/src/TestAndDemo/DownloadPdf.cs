@@ -60,8 +60,8 @@ namespace ElroRa.TestAndDemo
         private ElroRa.RJControls.RJCheckedListBox clbForm;
         private ElroRa.RJControls.RJListBox lstLog;
         /// <summary>
-        /// Names of the checked forms. SearchAndDownloadPdfAsync also reads this on a worker thread
-        /// to filter grid rows.
+        /// Names of the checked forms. SearchAndDownloadPdfAsync also reads this from a worker
+        /// thread, through Invoke, to filter grid rows.
         /// </summary>
         private List<string> selectedForms = new List<string>();
 
@@ -79,12 +79,14 @@ namespace ElroRa.TestAndDemo
 
         }
         /// <summary>
-        /// Callable from any thread. The list box is updated through Invoke, which blocks the
-        /// caller until the UI thread has added the line. "log.txt" is relative, so it lands in the
-        /// working directory, not the program folder.
+        /// Callable from any thread. From another thread the list box is updated through Invoke,
+        /// which blocks the caller until the UI thread has added the line; it is called outside the
+        /// lock, so a UI thread waiting for the lock cannot deadlock with it. "log.txt" is
+        /// relative, so it lands in the working directory, not the program folder.
         /// </summary>
         private void LogMessage(string message)
         {
+            string logEntry;
             lock (_logLock)
             {
                 // The flag is static, so log.txt is emptied once per process, on the first message
@@ -95,10 +97,13 @@ namespace ElroRa.TestAndDemo
                     _logFileCleared = true;
                 }
 
-                string logEntry = $"{DateTime.Now}: {message}";
-                lstLog.Invoke((Action)(() => lstLog.Items.Add(logEntry)));
+                logEntry = $"{DateTime.Now}: {message}";
                 File.AppendAllText("log.txt", logEntry + Environment.NewLine);
             }
+            // Before the form has a window handle (in the constructor) Invoke throws, and no other
+            // thread can be logging yet.
+            if (lstLog.InvokeRequired) lstLog.Invoke((Action)(() => lstLog.Items.Add(logEntry)));
+            else lstLog.Items.Add(logEntry);
         }
         /// <summary>
         /// Runs in the constructor. A missing file throws out of ReadSettings, so only an existing
@@ -303,10 +308,10 @@ namespace ElroRa.TestAndDemo
 
 
                                 // This is the selectedForms field, not the local list in
-                                // btnSearch_Click, and it is read here on a worker thread. A row
-                                // is kept only when its column-5 text equals a checked form name
-                                // character for character.
-                                if (selectedForms.Contains(formName))
+                                // btnSearch_Click. The UI thread changes it, so it is read there
+                                // through Invoke. A row is kept only when its column-5 text
+                                // equals a checked form name character for character.
+                                if ((bool)clbForm.Invoke(() => selectedForms.Contains(formName)))
                                 {
                                     var KontrolIdSeriNo = (string)((IJavaScriptExecutor)driver).ExecuteScript("return arguments[0].querySelector('td:nth-child(15)').innerText;", row);
                                     lock (KontrolIdList) { KontrolIdList.Add(KontrolIdSeriNo); }

@@ -53,7 +53,8 @@ namespace ElroRa.TestAndDemo
                     if (processes.MainWindowTitle.Contains("metin.xlsx - Excel") || processes.MainWindowTitle.Contains("metin - Excel"))
                     {
                         processes.CloseMainWindow();
-                        processes.WaitForExit();
+                        // A save prompt keeps Excel open, so the wait is bounded and Kill follows.
+                        processes.WaitForExit(5000);
                         if (!processes.HasExited)
                         {
                             processes.Kill();
@@ -145,7 +146,7 @@ namespace ElroRa.TestAndDemo
                         if (Value == lnAValue)
                         {
                             bool satirAraliginda = satirAraliklari.Any(aralik => Row >= aralik.startRow && Row <= aralik.endRow);
-                            bool listedeVar = lstFields.Rows.Cast<DataGridViewRow>().Any(row => Convert.ToString(row.Cells[0].Value).Contains($"satir no={Row}"));
+                            bool listedeVar = lstFields.Rows.Cast<DataGridViewRow>().Any(row => Convert.ToString(row.Cells[0].Value).Contains($"satir no={Row},"));
 
                             if (!satirAraliginda && !listedeVar)
                             {
@@ -160,7 +161,7 @@ namespace ElroRa.TestAndDemo
                     foreach (var silinenSatir in silinenSatirlar)
                     {
                         var matchingLnA = lnAValues.FirstOrDefault(x => x.Row == silinenSatir && x.Value == lnAValue);
-                        bool listedeVar = lstFields.Rows.Cast<DataGridViewRow>().Any(row => Convert.ToString(row.Cells[0].Value).Contains($"satir no={silinenSatir}"));
+                        bool listedeVar = lstFields.Rows.Cast<DataGridViewRow>().Any(row => Convert.ToString(row.Cells[0].Value).Contains($"satir no={silinenSatir},"));
 
                         if (matchingLnA.Value != null && !listedeVar)
                         {
@@ -384,7 +385,8 @@ namespace ElroRa.TestAndDemo
                     lstFields.Rows.Remove(selectedRows[i]);
 
                     // Silinen satırın ln(A) değerini ayır
-                    var parts = item.Split(',');
+                    // ", " separates the fields; a decimal comma such as "2,5" has no space after it.
+                    var parts = item.Split(new[] { ", " }, StringSplitOptions.None);
                     if (parts.Length >= 2)
                     {
                         int.TryParse(parts[0].Split('=')[1], out int row);
@@ -572,15 +574,15 @@ namespace ElroRa.TestAndDemo
 
                 int currentChromeRowCount = GetRowCountInChrome();
                 lstLog.Rows.Add($"Mevcut Chrome satır sayısı: {currentChromeRowCount}");
-                EqualizeRowCountInChrome(dataFromExcel.Values.First().Count, currentChromeRowCount);
+                EqualizeRowCountInChrome(dataFromExcel.Values.FirstOrDefault()?.Count ?? 0, currentChromeRowCount);
                 lstLog.Rows.Add($"Chrome satır sayısı eşitlendi.");
 
                 // randomValues'ı Excel'deki "Ölçüm Değeri (H)" sütunundaki verilerden al
                 var randomValues = dataFromExcel.ContainsKey("Ölçüm Değeri (H)")
-                    ? dataFromExcel["Ölçüm Değeri (H)"].Where(v => !string.IsNullOrEmpty(v)).Select(double.Parse).ToList()
+                    ? dataFromExcel["Ölçüm Değeri (H)"].Where(v => double.TryParse(v, out _)).Select(double.Parse).ToList()
                     : new List<double>();
 
-                for (int i = 0; i < dataFromExcel.Values.First().Count; i++)
+                for (int i = 0; i < (dataFromExcel.Values.FirstOrDefault()?.Count ?? 0); i++)
                 {
                     // Öncelikle metin alanlarını JavaScript ile ayarla
                     foreach (var operation in selectedOperations.Keys)
@@ -604,6 +606,7 @@ namespace ElroRa.TestAndDemo
                             {
                                 MessageBox.Show($"Hata: {operation} işleminde hata oluştu: " + ex.Message);
                                 lstLog.Rows.Add($"Hata: {operation} işleminde hata oluştu: " + ex.Message);
+                                _driver.Quit();
                                 return;
                             }
                         }
@@ -628,7 +631,8 @@ namespace ElroRa.TestAndDemo
                                 // For dropdowns
                                 if (operation == "Açma Tipi (F)" || operation == "Koruma İletkeni Kesiti mm2 (C)" || operation == "Kaçak Akım Rölesi (D)")
                                 {
-                                    SetDropdownValue(xpath, valueToSend);
+                                    // SetDropdownValue has logged a field it could not set; what depends on it is skipped.
+                                    if (!SetDropdownValue(xpath, valueToSend)) continue;
                                     lstLog.Rows.Add($"Dropdown ayarlandı: {operation} - {valueToSend}");
 
                                     if (operation == "Açma Tipi (F)")
@@ -674,6 +678,7 @@ namespace ElroRa.TestAndDemo
                             {
                                 MessageBox.Show($"Hata: {operation} işleminde hata oluştu: " + ex.Message);
                                 lstLog.Rows.Add($"Hata: {operation} işleminde hata oluştu: " + ex.Message);
+                                _driver.Quit();
                                 return;
                             }
 
@@ -711,6 +716,7 @@ namespace ElroRa.TestAndDemo
             {
                 MessageBox.Show("Hata: " + ex.Message);
                 lstLog.Rows.Add("Hata: " + ex.Message);
+                _driver?.Quit();
             }
         }
         private void button2_Click(object sender, EventArgs e)

@@ -218,12 +218,18 @@ namespace ElroRa.TestAndDemo
         CancellationTokenSource cancellationTokenSource;
         private void btnStart_Click(object sender, EventArgs e)
         {
+            // One run at a time: runs share the driver field and kill each other's drivers.
+            if (runningTasks.Any(t => !t.IsCompleted))
+            {
+                AddLog("Çalışan bir işlem var, yeni işlem başlatılmadı.");
+                return;
+            }
             // Yeni bir Task ile işlemi başlat
             cancellationTokenSource = new CancellationTokenSource();
             // The work runs on a thread-pool thread, so browser code there reads controls through
-            // Invoke and logs through AddLog. Each click replaces cancellationTokenSource, so Stop
-            // cancels only the run started last.
-            var task = Task.Run(() => StartProcessGeneric(cancellationTokenSource.Token), cancellationTokenSource.Token);
+            // Invoke and logs through AddLog. The token is taken here, so the run keeps its own.
+            var token = cancellationTokenSource.Token;
+            var task = Task.Run(() => StartProcessGeneric(token), token);
             runningTasks.Add(task);
         }
 
@@ -263,8 +269,8 @@ namespace ElroRa.TestAndDemo
         }
 
         /// <summary>
-        /// Every helper below uses this field, so only one run can drive the browser at a time. A
-        /// second Start overwrites it.
+        /// Every helper below uses this field, so only one run can drive the browser at a time;
+        /// btnStart_Click starts no second run while one is going.
         /// </summary>
         IWebDriver driver;
         string altBirimMemory;
@@ -274,7 +280,7 @@ namespace ElroRa.TestAndDemo
             // ChromeDriver işlemlerini kapat ve yeniden başlat
             CloseExistingChromeDriverProcesses();
 
-            if (string.IsNullOrWhiteSpace(comboBoxNames.Text))
+            if (string.IsNullOrWhiteSpace((string)comboBoxNames.Invoke(() => comboBoxNames.Text)))
             {
                 AddLog("Lütfen bir 'Muayene Uzmanı' giriniz.");
                 return;
@@ -365,7 +371,7 @@ namespace ElroRa.TestAndDemo
                             SetEquipmentAndPurposeOfUsage(ekipmanValueName);
                             // Ölçüm Aletleri Panelini Aç
                             WriteAltBirimToForm();
-                            HandleDeviceSelectionBasedOnProperties(cmbOlcumAletleri.Text, cmbOlcumAletleri2.Text);
+                            HandleDeviceSelectionBasedOnProperties((string)cmbOlcumAletleri.Invoke(() => cmbOlcumAletleri.Text), (string)cmbOlcumAletleri2.Invoke(() => cmbOlcumAletleri2.Text));
 
                             Thread.Sleep(1000);
                             HandleDetailPageOptions(ekipmanValueName);
@@ -655,6 +661,7 @@ namespace ElroRa.TestAndDemo
             catch (Exception ex)
             {
                 AddLog($"Form doldurma ve filtreleme işlemi sırasında hata oluştu: {ex.Message}");
+                throw;
             }
         }
 
@@ -672,7 +679,7 @@ namespace ElroRa.TestAndDemo
                 SelectDropdownOptionById("filter_createduser", comboBoxNames);
 
                 // Lokasyon
-                if (!string.IsNullOrWhiteSpace(comboBoxLokasyon.Text))
+                if (!string.IsNullOrWhiteSpace((string)comboBoxLokasyon.Invoke(() => comboBoxLokasyon.Text)))
                 {
                     SelectDropdownOptionById("filter_location", comboBoxLokasyon);
                 }
@@ -704,10 +711,12 @@ namespace ElroRa.TestAndDemo
             catch (NoSuchElementException ex)
             {
                 AddLog($"Element bulunamadı: {ex.Message}");
+                throw;
             }
             catch (Exception ex)
             {
                 AddLog($"Bir hata oluştu: {ex.Message}");
+                throw;
             }
 
         }
@@ -718,7 +727,8 @@ namespace ElroRa.TestAndDemo
             SelectElement selectElement = new SelectElement(dropdownElement);
             string comboBoxValue = (string)comboBox.Invoke(() => comboBox.Text); // UI thread'den değeri al
             // SelectByText needs an option with exactly this text and throws otherwise. FillForm
-            // then skips all later filter fields, but FillFormAndFilter still clicks Filter.
+            // and FillFormAndFilter log and pass that on, so Filter is not clicked and the run
+            // ends before it opens any report of an unfiltered list.
             selectElement.SelectByText(comboBoxValue);
             AddLog($"{elementId} dropdownu için {comboBoxValue} seçildi.");
         }
@@ -1161,7 +1171,7 @@ namespace ElroRa.TestAndDemo
 
                 // Belirtilen dizindeki tüm dosyaları al
                 List<string> allFiles = Directory.GetFiles(folderPath, "*.*", SearchOption.TopDirectoryOnly)
-                                                 .Where(s => s.EndsWith(".jpg") || s.EndsWith(".png") || s.EndsWith(".gif"))
+                                                 .Where(s => s.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || s.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || s.EndsWith(".gif", StringComparison.OrdinalIgnoreCase))
                                                  .ToList();
 
                 if (allFiles.Count == 0)

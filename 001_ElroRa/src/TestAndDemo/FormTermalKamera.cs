@@ -146,15 +146,17 @@ namespace ElroRa.TestAndDemo
         {
             int attempt = 0;
             bool success = false;
+            int nextItem = 0;
 
             while (attempt < 3 && !success)
             {
                 try
                 {
-                    // A retry restarts this loop at the first item, so reports already built and
-                    // uploaded during a failed attempt are built and uploaded again.
-                    for (int i = 0; i < value2List.Count; i++)
+                    // A retry goes on from the item that failed, so reports already built and
+                    // uploaded during a failed attempt are not uploaded again.
+                    for (int i = nextItem; i < value2List.Count; i++)
                     {
+                        nextItem = i;
                         cancellationToken.ThrowIfCancellationRequested();
 
                         string value2 = value2List[i];
@@ -522,7 +524,7 @@ namespace ElroRa.TestAndDemo
                             }
 
                             // Ölçülen yerin indeksini bul
-                            int wordFileIndex = value2List.IndexOf(value2);
+                            int wordFileIndex = i;
                             string measuredLocation = measuredLocationsList[wordFileIndex];
 
                             // .Wait() wraps failures in AggregateException. That falls to the

@@ -17,6 +17,7 @@ using Polly;
 using ExcelDataReader;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using ElroRa.RJForms;
 using ElroRa.Models;
 
@@ -46,6 +47,7 @@ namespace ElroRa.TestAndDemo
         {
             string excelFilePath = "metin.xlsx";
             var dataTable = await ReadExcelFileAsync(excelFilePath);
+            if (dataTable == null) return;
             clbColumns.Items.Clear();
 
             for (int i = 0; i < dataTable.Columns.Count; i++)
@@ -86,6 +88,7 @@ namespace ElroRa.TestAndDemo
 
             string excelFilePath = "metin.xlsx";
             var dataTable = await ReadExcelFileAsync(excelFilePath);
+            if (dataTable == null) return;
             // Checked indices come back in ascending order, which fixes the order of values in
             // each data row.
             var selectedColumns = clbColumns.CheckedIndices.Cast<int>().ToList();
@@ -221,8 +224,9 @@ namespace ElroRa.TestAndDemo
         private async Task<DataTable> ReadExcelFileAsync(string path)
         {
             // Up to five attempts with one-second pauses, about 4 s of waiting in all. Only
-            // IOException is retried, and the fifth failure is rethrown wrapped with the path and
-            // the attempt count.
+            // IOException is retried, and a missing file is not. The callers are async void
+            // handlers, where an exception would escape to the message loop, so the last failure
+            // is shown here with the path and the attempt count, and null is returned.
             const int maxRetry = 5;
             const int delayBetweenRetries = 1000; // 1 saniye
             int retryCount = 0;
@@ -267,9 +271,10 @@ namespace ElroRa.TestAndDemo
                 catch (IOException ex)
                 {
                     retryCount++;
-                    if (retryCount >= maxRetry)
+                    if (retryCount >= maxRetry || ex is FileNotFoundException)
                     {
-                        throw new IOException($"Dosya erişim hatası: {path} dosyası başka bir işlem tarafından kullanılıyor. {maxRetry} kez denendi.", ex);
+                        MessageBox.Show(ex is FileNotFoundException ? ex.Message : $"Dosya erişim hatası: {path} dosyası başka bir işlem tarafından kullanılıyor. {maxRetry} kez denendi.");
+                        return null;
                     }
                     await Task.Delay(delayBetweenRetries);
                 }
@@ -317,7 +322,7 @@ namespace ElroRa.TestAndDemo
 
         /// <summary>
         /// Finds Excel processes whose window title shows metin.xlsx, asks each to close, then
-        /// blocks until it exits; a save prompt keeps it waiting. Errors are logged to the list box
+        /// waits 5 s, then kills one a save prompt keeps open. Errors are logged to the list box
         /// and not rethrown, so callers go on to use the file anyway. Callers run this first
         /// because saving the workbook fails while Excel holds it open.
         /// </summary>
@@ -331,7 +336,7 @@ namespace ElroRa.TestAndDemo
                     if (process.MainWindowTitle.Contains("metin.xlsx - Excel") || process.MainWindowTitle.Contains("metin - Excel"))
                     {
                         process.CloseMainWindow();
-                        process.WaitForExit();
+                        process.WaitForExit(5000);
                         if (!process.HasExited)
                         {
                             process.Kill();
@@ -399,10 +404,10 @@ namespace ElroRa.TestAndDemo
                             // Eğer txtCurrentText doluysa, mevcut metni txtNewText ile değiştir
                             if (cellValue.Contains(currentText))
                             {
-                                // The written value is the lower-cased cell text with the match
-                                // replaced. So replacing "bara" with "Pano" in a cell "Bara-X"
-                                // gives "Pano-x".
-                                cell.Value = cellValue.Replace(currentText, newText);
+                                // The match is found in any letter case and only it is replaced,
+                                // so replacing "bara" with "Pano" in a cell "Bara-X" gives
+                                // "Pano-X".
+                                cell.Value = Regex.Replace(cell.GetValue<string>(), Regex.Escape(currentText), _ => newText, RegexOptions.IgnoreCase);
                             }
                         }
                     }
@@ -662,7 +667,7 @@ namespace ElroRa.TestAndDemo
                     {
                         // Açma Tipi öğesini bul
                         string acmaTipiXPath = $"//select[@name='OpenningType{i}']";
-                        var acmaTipiElement = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath(acmaTipiXPath)));
+                        var acmaTipiElement = SeleniumHelper.FindVisibleOrNull(wait, acmaTipiXPath);
                         if (acmaTipiElement == null)
                         {
                             lstLog.Items.Add($"Satır {i + 1}: Açma Tipi öğesi bulunamadı.");
@@ -678,10 +683,11 @@ namespace ElroRa.TestAndDemo
                         if (selectedValue == "TMŞ" || selectedValue == "B" || selectedValue == "C" || selectedValue == "D")
                         {
                             string lnAXPath = $"//input[@name='InA{i}']";
-                            var lnAElement = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath(lnAXPath)));
+                            var lnAElement = SeleniumHelper.FindVisibleOrNull(wait, lnAXPath);
                             if (lnAElement == null)
                             {
                                 lstLog.Items.Add($"Satır {i + 1}: ln(A) öğesi bulunamadı.");
+                                sorunBulundu = true;
                                 continue;
                             }
 
@@ -690,16 +696,18 @@ namespace ElroRa.TestAndDemo
                             if (string.IsNullOrWhiteSpace(lnAValue))
                             {
                                 lstLog.Items.Add($"Satır {i + 1}: ln(A) değeri boş.");
+                                sorunBulundu = true;
                             }
                             else if (lnAValue == "0")
                             {
                                 lstLog.Items.Add($"Satır {i + 1}: ln(A) değeri 0.");
+                                sorunBulundu = true;
                             }
                         }
 
                         // IaA${i} öğesini bul
                         string iaAXPath = $"//input[@name='IaA{i}']";
-                        var iaAElement = wait.Until(ExpectedConditions.ElementIsVisible(By.XPath(iaAXPath)));
+                        var iaAElement = SeleniumHelper.FindVisibleOrNull(wait, iaAXPath);
                         if (iaAElement == null)
                         {
                             lstLog.Items.Add($"Satır {i + 1}: IaA öğesi bulunamadı.");
@@ -867,6 +875,7 @@ namespace ElroRa.TestAndDemo
 
             string excelFilePath = "metin.xlsx";
             var dataTable = await ReadExcelFileAsync(excelFilePath);
+            if (dataTable == null) return;
             var selectedColumns = clbColumns.CheckedIndices.Cast<int>().ToList();
 
             if (!selectedColumns.Any())
@@ -1036,13 +1045,21 @@ namespace ElroRa.TestAndDemo
         }
 
         /// <summary>
-        /// Neither call is awaited, so the two reads of metin.xlsx may overlap, and the handler
-        /// returns before either finishes.
+        /// The row count is awaited, so a failed read of metin.xlsx is shown and the list is left
+        /// as it was. PopulateCheckedListBox is not awaited: the handler returns before it ends.
         /// </summary>
-        private void rjButton2_Click(object sender, EventArgs e)
+        private async void rjButton2_Click(object sender, EventArgs e)
         {
             // Satır sayısını yükle
-            WriteRowCountToTextBoxAsync();
+            try
+            {
+                await WriteRowCountToTextBoxAsync();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Bir hata oluştu: " + ex.Message);
+                return;
+            }
 
             // CheckedListBox'u doldur
             PopulateCheckedListBox();
