@@ -192,6 +192,7 @@ namespace ElroRa.Tests
                 {
                     var box = TestEnv.WaitForForm<Form>(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !closed.Contains(f));
                     TestEnv.OnUi(box, box.Close);
+                    TestEnv.WaitFor(() => !box.IsHandleCreated);
                     closed.Add(box);
                 }
                 form = TestEnv.WaitForForm<DownloadPdf>(f => f.Visible);
