@@ -191,8 +191,7 @@ namespace ElroRa.Tests
                 for (int i = 0; i < 2; i++)
                 {
                     var box = TestEnv.WaitForForm<Form>(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !closed.Contains(f));
-                    TestEnv.OnUi(box, box.Close);
-                    TestEnv.WaitFor(() => !box.IsHandleCreated);
+                    TestEnv.CloseModal(box);
                     closed.Add(box);
                 }
                 form = TestEnv.WaitForForm<DownloadPdf>(f => f.Visible);

@@ -380,9 +380,7 @@ namespace ElroRa.Tests
         private static void CloseMessage(string caption)
         {
             var box = TestEnv.WaitForForm<Form>(f => f.GetType().Name == "MessageBoxForm" && f.Text == caption);
-            TestEnv.OnUi(box, box.Close);
-            // Its modal loop ends, and its window goes, only after Close returns; a window closed before that stays open.
-            TestEnv.WaitFor(() => !box.IsHandleCreated);
+            TestEnv.CloseModal(box);
         }
 
         private static T Find<T>(Control form, string name) where T : Control => TestEnv.All<T>(form).Single(c => c.Name == name);

@@ -87,6 +87,16 @@ namespace ElroRa.Tests
 
         public static void OnUi(Control control, Action action) => OnUi(control, () => { action(); return true; });
 
+        /// <summary>
+        /// Closes a modal box and waits until its modal loop has ended, which removes its window only after Close
+        /// returns; a window of the program closed before that stays open.
+        /// </summary>
+        public static void CloseModal(Form box)
+        {
+            OnUi(box, box.Close);
+            WaitFor(() => !box.IsHandleCreated);
+        }
+
         public static IEnumerable<T> All<T>(Control parent) where T : Control =>
             parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(All<T>(c)));
 
