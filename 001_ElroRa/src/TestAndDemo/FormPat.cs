@@ -296,10 +296,10 @@ namespace ElroRa.TestAndDemo
                 // Leaving the using block disposes the driver even when the loop throws.
                 using (driver = new ChromeDriver(chromeDriverPath, options))
                 {
-                    WebDriverWait wb = new WebDriverWait(driver, TimeSpan.FromSeconds(5));
+                    WebDriverWait wait = new WebDriverWait(driver, TimeSpan.FromSeconds(5));
 
                     // Sayfayı manuel olarak açıyoruz
-                    wb.Until(ExpectedConditions.ElementExists(By.Id("filter_createduser"))); // Sayfa yüklendiğini doğrula
+                    wait.Until(ExpectedConditions.ElementExists(By.Id("filter_createduser"))); // Sayfa yüklendiğini doğrula
 
                     // Select işlemleri
                     FillFormAndFilter();
@@ -314,7 +314,7 @@ namespace ElroRa.TestAndDemo
                             return;
                         }
 
-                        wb.Until(d => ((IJavaScriptExecutor)d).ExecuteScript("return document.readyState").Equals("complete")); // Sayfa yüklenene kadar bekle
+                        wait.Until(d => ((IJavaScriptExecutor)d).ExecuteScript("return document.readyState").Equals("complete")); // Sayfa yüklenene kadar bekle
 
                         // The first grid row decides FormMemory and altBirimMemory for every
                         // report in this pass. With no rows they keep the previous pass's values.
@@ -339,33 +339,33 @@ namespace ElroRa.TestAndDemo
                             action.KeyDown(OpenQA.Selenium.Keys.Control).Click(button).KeyUp(OpenQA.Selenium.Keys.Control).Perform();
 
                             // Yeni sekmeye geçiş yap
-                            wb.Until(d => d.WindowHandles.Count > 1); // Yeni sekmenin yüklenmesini bekle
+                            wait.Until(d => d.WindowHandles.Count > 1); // Yeni sekmenin yüklenmesini bekle
                             // Each report tab is closed before the next click, so the newest
                             // handle is the report tab.
                             string newTab = driver.WindowHandles.Last(); // Yeni sekmenin handle'ı
                             driver.SwitchTo().Window(newTab); // Yeni sekmeye geç
-                            wb.Until(d => ((IJavaScriptExecutor)d).ExecuteScript("return document.readyState").Equals("complete")); // Sayfa yüklenene kadar bekle
+                            wait.Until(d => ((IJavaScriptExecutor)d).ExecuteScript("return document.readyState").Equals("complete")); // Sayfa yüklenene kadar bekle
 
-                            string ekipmanname;
+                            string ekipmanNameXPath;
 
                             // Ekipman Adını al ve yaz
 
                             if (FormMemory == "Elektrikli El Aletleri")
                             {
-                                ekipmanname = "//button[@data-id='Properties_1_.Value']";
+                                ekipmanNameXPath = "//button[@data-id='Properties_1_.Value']";
 
                             }
                             else if (FormMemory == "Seyyar Kablo" || FormMemory == "Elektrikli Kaynak Makinası")
                             {
-                                ekipmanname = "//button[@data-id='Properties_0_.Value']";
+                                ekipmanNameXPath = "//button[@data-id='Properties_0_.Value']";
                             }
                             else
                             {
                                 AddLog("Geçersiz FormMemory değeri: " + FormMemory);
-                                ekipmanname = "//button[@data-id='Default_Selector']"; // Default bir XPath atanmalı
+                                ekipmanNameXPath = "//button[@data-id='Default_Selector']"; // Default bir XPath atanmalı
                             }
 
-                            IWebElement ekipmanValueElementName = driver.FindElement(By.XPath(ekipmanname));
+                            IWebElement ekipmanValueElementName = driver.FindElement(By.XPath(ekipmanNameXPath));
                             string ekipmanValueName = ekipmanValueElementName.GetAttribute("title"); // "Title" değerini al
 
                             SetEquipmentAndPurposeOfUsage(ekipmanValueName);
@@ -534,7 +534,7 @@ namespace ElroRa.TestAndDemo
                 string txtFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "equipment_questions.txt");
 
                 // Ekipman ve enerji tipine göre soru değerlerinin tutulduğu dosya
-                var xxac = LoadEquipmentQuestionsFromTxt(txtFilePath);
+                var equipmentQuestions = LoadEquipmentQuestionsFromTxt(txtFilePath);
 
                 // Properties_0_.Value elementini bul
                 IWebElement propertiesValueElement = driver.FindElement(By.XPath("//button[@data-id='Properties_0_.Value']"));
@@ -544,10 +544,10 @@ namespace ElroRa.TestAndDemo
 
                 // Seçilen türe göre işlem yap
                 if ((propertiesValue == "ŞARJLI" || propertiesValue == "ELEKTRİKLİ" || propertiesValue == "220V SEYYAR KABLO" || propertiesValue == "380V SEYYAR KABLO") &&
-                    xxac.ContainsKey(ekipmanadi))
+                    equipmentQuestions.ContainsKey(ekipmanadi))
                 {
 
-                    var equipmentData = xxac[ekipmanadi];
+                    var equipmentData = equipmentQuestions[ekipmanadi];
 
                     if (equipmentData.ContainsKey(propertiesValue))
                     {
@@ -1162,12 +1162,12 @@ namespace ElroRa.TestAndDemo
             }
         }
 
-        public void UploadRandomImageWithJavaScript(string folderPath, string fonksiyontipi, string functionParameter)
+        public void UploadRandomImageWithJavaScript(string folderPath, string fileInputId, string functionParameter)
         {
             try
             {
                 // İzolasyon İÇİN Dosya seçmek için "IzolationResistance"  //Kaçak Akım için FileSoilContinuity
-                IWebElement izolationResistanceFile = driver.FindElement(By.Id(fonksiyontipi));
+                IWebElement fileInput = driver.FindElement(By.Id(fileInputId));
 
                 // Belirtilen dizindeki tüm dosyaları al
                 List<string> allFiles = Directory.GetFiles(folderPath, "*.*", SearchOption.TopDirectoryOnly)
@@ -1187,7 +1187,7 @@ namespace ElroRa.TestAndDemo
                 string randomFilePath = allFiles[randomIndex];
 
                 // Dosya yolunu Selenium'a gönder
-                izolationResistanceFile.SendKeys(Path.GetFullPath(randomFilePath));
+                fileInput.SendKeys(Path.GetFullPath(randomFilePath));
                 AddLog($"'{randomFilePath}' dosyası seçildi.");
 
                 // "Yükle" butonunu JavaScript ile tetikleme
