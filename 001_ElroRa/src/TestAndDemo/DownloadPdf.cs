@@ -206,7 +206,7 @@ namespace ElroRa.TestAndDemo
         /// edits to settings.txt apply from the next form. A missing targetPath key gives an empty
         /// string, which makes the folders relative to the working directory.
         /// </summary>
-        private async Task SearchAndDownloadPdfAsync(string selectedForm2, CancellationToken token)
+        private async Task SearchAndDownloadPdfAsync(string portalFormName, CancellationToken token)
         {
             string settingsFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dosyalar", "settings.txt");
 
@@ -249,9 +249,9 @@ namespace ElroRa.TestAndDemo
 
                         IWebElement dropdownFormElement = (IWebElement)((IJavaScriptExecutor)driver).ExecuteScript("return document.getElementById('filter_form');");
                         SelectElement dropdownForm = new SelectElement(dropdownFormElement);
-                        dropdownForm.SelectByText(selectedForm2, false);
+                        dropdownForm.SelectByText(portalFormName, false);
                         // From here on selectedForm is the folder name from cbKlasorAdi, not the
-                        // portal form name in selectedForm2; e.g. "İç Tesisat" becomes "IC
+                        // portal form name in portalFormName; e.g. "İç Tesisat" becomes "IC
                         // TESISAT". With no item selected, SelectedItem is null and this form is
                         // abandoned at the catch below.
                         selectedForm = NormalizeFileName((string)cbKlasorAdi.Invoke(() => cbKlasorAdi.SelectedItem.ToString()));
@@ -1685,7 +1685,7 @@ namespace ElroRa.TestAndDemo
             // Kullanıcı veri dizini (oturum bilgilerini saklamak için)
             string userDataDir = @"--user-data-dir=C:\selenum\ChromeProfile";
             // Portal URL'i
-            string testServerURL = "https://app.inspection-portal.example/EXT/PKControl/EKControlList";
+            string portalUrl = "https://app.inspection-portal.example/EXT/PKControl/EKControlList";
 
             try
             {
@@ -1693,7 +1693,7 @@ namespace ElroRa.TestAndDemo
                 ProcessStartInfo startInfo = new ProcessStartInfo
                 {
                     FileName = chromePath,
-                    Arguments = $"{debugPort} {userDataDir} {testServerURL}",
+                    Arguments = $"{debugPort} {userDataDir} {portalUrl}",
                     UseShellExecute = false,
                     CreateNoWindow = true
                 };
@@ -1898,7 +1898,7 @@ namespace ElroRa.TestAndDemo
         /// Same scheme, with "Ekipman Alt Birim". Unlike the other readers, it returns empty
         /// without opening anything when the file does not exist.
         /// </summary>
-        private string ExtractAltBirimStatusFromPdf(string pdfFilePath)
+        private string ExtractAltBirimFromPdf(string pdfFilePath)
         {
             if (!File.Exists(pdfFilePath))
             {
@@ -1906,7 +1906,7 @@ namespace ElroRa.TestAndDemo
                 return string.Empty;
             }
 
-            string altBirimStatus = string.Empty;
+            string altBirim = string.Empty;
 
             try
             {
@@ -1919,30 +1919,30 @@ namespace ElroRa.TestAndDemo
                         SimpleTextExtractionStrategy strategy = new SimpleTextExtractionStrategy();
                         string text = PdfTextExtractor.GetTextFromPage(pdfReader, page, strategy);
 
-                        int altBirimStatusIndex = text.IndexOf("Ekipman Alt Birim", StringComparison.OrdinalIgnoreCase);
-                        if (altBirimStatusIndex != -1)
+                        int altBirimIndex = text.IndexOf("Ekipman Alt Birim", StringComparison.OrdinalIgnoreCase);
+                        if (altBirimIndex != -1)
                         {
-                            altBirimStatusIndex += "Ekipman Alt Birim".Length;
+                            altBirimIndex += "Ekipman Alt Birim".Length;
 
-                            int endIndex = text.IndexOfAny(new char[] { '\n', '\r' }, altBirimStatusIndex);
+                            int endIndex = text.IndexOfAny(new char[] { '\n', '\r' }, altBirimIndex);
                             if (endIndex == -1)
                             {
                                 endIndex = text.Length;
                             }
-                            altBirimStatus = text.Substring(altBirimStatusIndex, endIndex - altBirimStatusIndex).Trim();
-                            altBirimStatus = Regex.Replace(altBirimStatus, @"\s+", " ");
-                            altBirimStatus = NormalizeFileName(altBirimStatus);
+                            altBirim = text.Substring(altBirimIndex, endIndex - altBirimIndex).Trim();
+                            altBirim = Regex.Replace(altBirim, @"\s+", " ");
+                            altBirim = NormalizeFileName(altBirim);
                             break;
                         }
                     }
 
-                    if (string.IsNullOrEmpty(altBirimStatus))
+                    if (string.IsNullOrEmpty(altBirim))
                     {
                         LogMessage("Ekipman Alt Birim: " + pdfFilePath);
                     }
                     else
                     {
-                        LogMessage("Ekipman Alt Birim başarıyla çıkarıldı: " + altBirimStatus);
+                        LogMessage("Ekipman Alt Birim başarıyla çıkarıldı: " + altBirim);
                     }
                 }
             }
@@ -1951,7 +1951,7 @@ namespace ElroRa.TestAndDemo
                 LogMessage("PDF dosyası işlenirken hata oluştu: " + ex.Message);
             }
 
-            return altBirimStatus;
+            return altBirim;
         }
 
 
