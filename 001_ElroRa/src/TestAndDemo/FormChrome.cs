@@ -48,17 +48,17 @@ namespace ElroRa.TestAndDemo
             try
             {
                 Process[] excelProcesses = Process.GetProcessesByName("EXCEL");
-                foreach (Process processes in excelProcesses)
+                foreach (Process process in excelProcesses)
                 {
-                    if (processes.MainWindowTitle.Contains("metin.xlsx - Excel") || processes.MainWindowTitle.Contains("metin - Excel"))
+                    if (process.MainWindowTitle.Contains("metin.xlsx - Excel") || process.MainWindowTitle.Contains("metin - Excel"))
                     {
-                        processes.CloseMainWindow();
+                        process.CloseMainWindow();
                         // A save prompt keeps Excel open, so the wait is bounded and Kill follows.
-                        processes.WaitForExit(5000);
-                        if (!processes.HasExited)
+                        process.WaitForExit(5000);
+                        if (!process.HasExited)
                         {
-                            processes.Kill();
-                            processes.WaitForExit();
+                            process.Kill();
+                            process.WaitForExit();
                         }
                         lstLog.Rows.Add("metin.xlsx dosyası kapatıldı.");
                     }

@@ -109,7 +109,7 @@ namespace ElroRa.TestAndDemo
             try
             {
                 string exeAdi = textBox1.Text;
-                List<string> value2List = new List<string>();
+                List<string> wordFileNamesList = new List<string>();
                 List<string> qrCodesList = new List<string>();
                 List<string> measuredLocationsList = new List<string>();
 
@@ -123,14 +123,14 @@ namespace ElroRa.TestAndDemo
                     if (values.Length > 2)
                     {
                         qrCodesList.Add(values[0].Trim());
-                        value2List.Add(values[1].Trim());
+                        wordFileNamesList.Add(values[1].Trim());
                         measuredLocationsList.Add(values[2].Trim());
                     }
                 }
 
                 // If the token is already cancelled, Task.Run throws OperationCanceledException
                 // without running the work.
-                await Task.Run(() => RunMainLogic(exeAdi, value2List, qrCodesList, measuredLocationsList, cancellationToken), cancellationToken);
+                await Task.Run(() => RunMainLogic(exeAdi, wordFileNamesList, qrCodesList, measuredLocationsList, cancellationToken), cancellationToken);
             }
             catch (OperationCanceledException)
             {
@@ -142,7 +142,7 @@ namespace ElroRa.TestAndDemo
             }
         }
 
-        private void RunMainLogic(string exeAdi, List<string> value2List, List<string> qrCodesList, List<string> measuredLocationsList, CancellationToken cancellationToken)
+        private void RunMainLogic(string exeAdi, List<string> wordFileNamesList, List<string> qrCodesList, List<string> measuredLocationsList, CancellationToken cancellationToken)
         {
             int attempt = 0;
             bool success = false;
@@ -154,12 +154,12 @@ namespace ElroRa.TestAndDemo
                 {
                     // A retry goes on from the item that failed, so reports already built and
                     // uploaded during a failed attempt are not uploaded again.
-                    for (int i = nextItem; i < value2List.Count; i++)
+                    for (int i = nextItem; i < wordFileNamesList.Count; i++)
                     {
                         nextItem = i;
                         cancellationToken.ThrowIfCancellationRequested();
 
-                        string value2 = value2List[i];
+                        string wordFileName = wordFileNamesList[i];
                         string exePath = GetExePathFromSettings();
                         // Both are closed before every item, so the FindWindow check below
                         // normally finds no template window and a fresh reporter is started.
@@ -258,18 +258,18 @@ namespace ElroRa.TestAndDemo
 
                         WinApiHelper.PostMessage(eklemekButtonHwnd, 0x00F5, IntPtr.Zero, IntPtr.Zero); // Eklemek butonuna bas
 
-                        string fileName = "IR_" + value2 + ".jpg";
+                        string fileName = "IR_" + wordFileName + ".jpg";
                         // Short pause after posting the Eklemek click, before polling for the file
                         // dialog.
                         Thread.Sleep(500);
 
-                        IntPtr windowHwnd = WinApiHelper.WaitForWindow("#32770", "Pic seçin", 10000);
-                        if (windowHwnd == IntPtr.Zero)
+                        IntPtr picSecinHwnd = WinApiHelper.WaitForWindow("#32770", "Pic seçin", 10000);
+                        if (picSecinHwnd == IntPtr.Zero)
                         {
                             continue;
                         }
 
-                        IntPtr fileNameHwnd = WinApiHelper.WaitForControl(windowHwnd, "Edit", null, 10000);
+                        IntPtr fileNameHwnd = WinApiHelper.WaitForControl(picSecinHwnd, "Edit", null, 10000);
                         if (fileNameHwnd == IntPtr.Zero)
                         {
                             continue;
@@ -287,7 +287,7 @@ namespace ElroRa.TestAndDemo
                             continue;
                         }
 
-                        IntPtr openButtonHwnd = WinApiHelper.WaitForControl(windowHwnd, "Button", "&Aç", 10000);
+                        IntPtr openButtonHwnd = WinApiHelper.WaitForControl(picSecinHwnd, "Button", "&Aç", 10000);
                         if (openButtonHwnd == IntPtr.Zero)
                         {
                             continue;
@@ -326,19 +326,19 @@ namespace ElroRa.TestAndDemo
                         WinApiHelper.PostMessage(completeButtonHwnd, 0x00F5, IntPtr.Zero, IntPtr.Zero); // Tamamla butonuna bas
 
                         // TAMAM butonunu bulma ve tıklama
-                        IntPtr tamamButtonHwnd = WinApiHelper.WaitForWindow("#32770", "Bilgi", 10000);
+                        IntPtr bilgiHwnd = WinApiHelper.WaitForWindow("#32770", "Bilgi", 10000);
+                        if (bilgiHwnd == IntPtr.Zero)
+                        {
+                            continue;
+                        }
+
+                        IntPtr tamamButtonHwnd = WinApiHelper.WaitForControl(bilgiHwnd, "Button", "Tamam", 10000);
                         if (tamamButtonHwnd == IntPtr.Zero)
                         {
                             continue;
                         }
 
-                        IntPtr tamamButtonControlHwnd = WinApiHelper.WaitForControl(tamamButtonHwnd, "Button", "Tamam", 10000);
-                        if (tamamButtonControlHwnd == IntPtr.Zero)
-                        {
-                            continue;
-                        }
-
-                        WinApiHelper.PostMessage(tamamButtonControlHwnd, 0x00F5, IntPtr.Zero, IntPtr.Zero); // TAMAM butonuna bas
+                        WinApiHelper.PostMessage(tamamButtonHwnd, 0x00F5, IntPtr.Zero, IntPtr.Zero); // TAMAM butonuna bas
 
                         // "DL_Raporer - [NewTemp.rpt]" penceresini bekle
                         IntPtr dlReporerHwnd = WinApiHelper.WaitForWindow(null, "DL_Raporer - [NewTemp.rpt]", 5000);
@@ -381,9 +381,9 @@ namespace ElroRa.TestAndDemo
                         // Metni temizle ve yeni metni yaz
                         WinApiHelper.SendMessage(saveTextBoxHwnd, WinApiHelper.WM_SETTEXT, IntPtr.Zero, IntPtr.Zero);
                         // Only the bare name is typed. The code later looks for
-                        // exePath\DCIM\<value2>.docx, so it depends on the dialog's own default
+                        // exePath\DCIM\<wordFileName>.docx, so it depends on the dialog's own default
                         // folder and file type.
-                        WinApiHelper.SetText(saveTextBoxHwnd, value2);
+                        WinApiHelper.SetText(saveTextBoxHwnd, wordFileName);
 
                         // Kaydet butonunu al
                         IntPtr saveButtonHwnd = WinApiHelper.WaitForControl(farkliKaydetHwnd, "Button", "&Kaydet", 5000);
@@ -418,18 +418,18 @@ namespace ElroRa.TestAndDemo
                         // Hedef penceresini kapat
                         WinApiHelper.SendMessage(dlReporerHwnd, WinApiHelper.WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
 
-                        SafeInvoke(() => listBoxLog.Items.Add(value2 + ".docx oluşturuldu ve düzenlenecek."));
+                        SafeInvoke(() => listBoxLog.Items.Add(wordFileName + ".docx oluşturuldu ve düzenlenecek."));
                         Thread.Sleep(2000);
 
                         string dcimFolderPath = System.IO.Path.Combine(exePath, "DCIM");
-                        string createdWordFilePath = Path.Combine(dcimFolderPath, value2 + ".docx");
+                        string createdWordFilePath = Path.Combine(dcimFolderPath, wordFileName + ".docx");
 
                         // The defaults give up to about 5 s (10 tries × 500 ms) before the item is
                         // logged as busy and skipped.
                         if (WaitForFileAccess(createdWordFilePath, 10, 500))
                         {
                             // Word dosyasını düzenle ve ilk tabloyu taşı
-                            string createdWordFileName = value2 ?? ""; // value2'yi word dosyası adı olarak kullan
+                            string createdWordFileName = wordFileName ?? "";
                             cancellationToken.ThrowIfCancellationRequested();
                             using (WordprocessingDocument wordDoc = WordprocessingDocument.Open(createdWordFilePath, true))
                             {
@@ -490,8 +490,8 @@ namespace ElroRa.TestAndDemo
                                     }
 
 
-                                    var emptyParagraph2 = new DocumentFormat.OpenXml.Wordprocessing.Paragraph(run);
-                                    body.InsertAfter(emptyParagraph2, clonedTable);
+                                    var spacerParagraph = new DocumentFormat.OpenXml.Wordprocessing.Paragraph(run);
+                                    body.InsertAfter(spacerParagraph, clonedTable);
 
                                     wordDoc.MainDocumentPart.Document.Save();
                                 }
@@ -504,7 +504,7 @@ namespace ElroRa.TestAndDemo
 
                             // Dosyayı aç ve düzenle
                             WordAutomation wordAutomation = new WordAutomation(listBoxLog);
-                            wordAutomation.ProcessWordDocument(createdWordFilePath, value2);
+                            wordAutomation.ProcessWordDocument(createdWordFilePath, wordFileName);
 
                             Thread.Sleep(1000);
                             // Ardından QR kodu bulma ve yükleme işlemleri yapılacak
@@ -524,8 +524,7 @@ namespace ElroRa.TestAndDemo
                             }
 
                             // Ölçülen yerin indeksini bul
-                            int wordFileIndex = i;
-                            string measuredLocation = measuredLocationsList[wordFileIndex];
+                            string measuredLocation = measuredLocationsList[i];
 
                             // .Wait() wraps failures in AggregateException. That falls to the
                             // general catch and counts as a failed attempt, even when it comes
