@@ -43,9 +43,9 @@ case "${1:-}" in
   chrome)
     start_chrome "$2" "${@:3}" ;;
   updater)
-    cd "$root/002_Updater/bin/Debug/net10.0" && exec ./Updater ;;
+    cd "$root/Updater/bin/Debug/net10.0" && exec ./Updater ;;
   calsarix)
-    app="$root/001_ElroRa/bin/Debug/net48"
+    app="$root/ElroRa/bin/Debug/net48"
     if [ -z "${DISPLAY:-}" ]; then
       export DISPLAY=:99
       pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 & sleep 1; }

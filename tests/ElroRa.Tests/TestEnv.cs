@@ -7,7 +7,7 @@ namespace ElroRa.Tests
     {
         public static string Root => Environment.GetEnvironmentVariable("CALSARIX_ROOT");
         public static string UpdatesFolder => Environment.GetEnvironmentVariable("UPDATES");
-        public static string UpdaterBuild => Path.Combine(Root, "002_Updater", "bin", "Debug", "net10.0");
+        public static string UpdaterBuild => Path.Combine(Root, "Updater", "bin", "Debug", "net10.0");
 
         public static string NewFolder(string name)
         {
