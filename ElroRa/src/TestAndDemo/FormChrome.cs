@@ -571,10 +571,12 @@ namespace ElroRa.TestAndDemo
                 var dataFromExcel = await ReadDataFromExcelAsync(filePath2, selectedOperations);
 
                 lstLog.Rows.Add($"Excel verisi okundu.");
+                // With no column checked there are no lists and so no rows.
+                int excelRowCount = dataFromExcel.Values.FirstOrDefault()?.Count ?? 0;
 
                 int currentChromeRowCount = GetRowCountInChrome();
                 lstLog.Rows.Add($"Mevcut Chrome satır sayısı: {currentChromeRowCount}");
-                EqualizeRowCountInChrome(dataFromExcel.Values.FirstOrDefault()?.Count ?? 0, currentChromeRowCount);
+                EqualizeRowCountInChrome(excelRowCount, currentChromeRowCount);
                 lstLog.Rows.Add($"Chrome satır sayısı eşitlendi.");
 
                 // randomValues'ı Excel'deki "Ölçüm Değeri (H)" sütunundaki verilerden al
@@ -582,7 +584,7 @@ namespace ElroRa.TestAndDemo
                     ? dataFromExcel["Ölçüm Değeri (H)"].Where(v => double.TryParse(v, out _)).Select(double.Parse).ToList()
                     : new List<double>();
 
-                for (int i = 0; i < (dataFromExcel.Values.FirstOrDefault()?.Count ?? 0); i++)
+                for (int i = 0; i < excelRowCount; i++)
                 {
                     // Öncelikle metin alanlarını JavaScript ile ayarla
                     foreach (var operation in selectedOperations.Keys)
